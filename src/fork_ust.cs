@@ -18,27 +18,27 @@ public class fork_ust : MonoBehaviour
     }
 
     /// <summary>
-    /// Entering a trigger named "sol_dis" sets CarExternalInput.ust false and alt true, so only one
+    /// Entering a trigger named "sol_dis" sets froklift_kaldirma.ust false and alt true, so only one
     /// of the two flags is cleared while inside that volume.
     /// </summary>
     public virtual void OnTriggerEnter(Collider col)
     {
         if (col.gameObject.name == "sol_dis")
         {
-            CarExternalInput.alt = true;
-            CarExternalInput.ust = false;
+            froklift_kaldirma.alt = true;
+            froklift_kaldirma.ust = false;
         }
     }
 
     /// <summary>
-    /// Leaving "sol_dis" sets both flags back to true.
+    /// Leaving "sol_dis" sets both froklift_kaldirma flags back to true.
     /// </summary>
     public virtual void OnTriggerExit(Collider col)
     {
         if (col.gameObject.name == "sol_dis")
         {
-            CarExternalInput.alt = true;
-            CarExternalInput.ust = true;
+            froklift_kaldirma.alt = true;
+            froklift_kaldirma.ust = true;
         }
     }
 

@@ -5,7 +5,7 @@ using UnityEngine;
 /// this unlocks the next level in PlayerPrefs. The condition stays true on later frames, so the
 /// same key is rewritten with the same value every frame until one of the flags changes.
 /// </summary>
-public class levelFinished : MonoBehaviour {
+public partial class levelFinished : MonoBehaviour {
 
 	private CarExternalInput multi;
 	private collision_detect col_det;
