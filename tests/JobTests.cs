@@ -180,7 +180,9 @@ public class JobTests
         Choose(1);
         Play("touch catal palet1", $"move palet1 20 1 {z}", "wait 0.02");
         Play(before);
-        Play("part catal palet1", "wait 3.2");
+        Play("part catal palet1", "wait 2.8");
+        Assert.Equal(0, PlayerPrefs.GetInt("level2"));
+        Play("wait 0.4");
     }
 
     [Fact]
