@@ -42,9 +42,8 @@ public class EndStateControl : MonoBehaviour
             // yakinMi is never reset here once set; only Start clears it.
             EndStateControl.yakinMi = true;
             // Reaching the spot counts as finished only while the forklift is not touching the
-            // pallet.
-            if (!forklift_colliders.palete_carpti)
-                EndStateControl.EndGameState = true;
+            // pallet; a touch clears it again.
+            EndStateControl.EndGameState = !forklift_colliders.palete_carpti;
         }
         else
             EndStateControl.EndGameState = false;

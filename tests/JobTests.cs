@@ -205,5 +205,11 @@ public class JobTests
         Deliver(10.8f);
         Assert.False(EndStateControl.yakinMi);
         Assert.Equal(0, PlayerPrefs.GetInt("level2"));
+
+        // Pushed onto the finish untouched, then touched there: no longer finished.
+        Program.Begin();
+        Choose(1);
+        Play("speed palet1 0.5 0 0", "move palet1 20 1 10", "wait 0.02", "touch catal palet1", "speed palet1 0 0 0", "wait 0.1");
+        Assert.Equal(0, PlayerPrefs.GetInt("level2"));
     }
 }
