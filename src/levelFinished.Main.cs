@@ -3,7 +3,7 @@ using UnityEngine;
 public partial class levelFinished : MonoBehaviour
 {
 	/// <summary>
-	/// Empty entry point; nothing in the class runs any logic yet.
+	/// Empty entry point.
 	/// </summary>
 	public virtual void Main()
 	{
