@@ -37,17 +37,15 @@ public class gameOver : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool a = true;
-        int b = 0;
         // OnGUI can run several times per frame, so the timer, steering, throttle and brake are
         // set to zero again on every pass while the panel is shown.
-        if (collision_detect.gameOverKontrol2 == a)
+        if (collision_detect.gameOverKontrol2)
         {
             timer.zamanDevam = false;
             CarExternalInput.wheelAngle = 0;
             CarMain.direksiyon = 0;
-            CarMain.gaz = (int)b;
-            CarMain.fren = (int)b;
+            CarMain.gaz = 0;
+            CarMain.fren = 0;
             // The box starts about a quarter of the way in from the left, is half the screen wide
             // and half the screen tall.
             GUI.Box(new Rect(Screen.width - Screen.width / 1.333f, Screen.height - Screen.height / 1.23f, (float)(Screen.width / 2), (float)(Screen.height / 2)), string.Empty);

@@ -108,9 +108,7 @@ public class level_secimi : MonoBehaviour
 	/// </summary>
 	public virtual void Awake()
 	{
-		// Each check below passes only when that level's flag is true.
-		bool flag = true;
-		if (flag == level_select.level1)
+		if (level_select.level1)
 		{
 			// Every prefab is spawned at the origin with no rotation, so each group's car start
 			// point is a world position relative to a prefab laid out around the origin. Moving
@@ -120,204 +118,204 @@ public class level_secimi : MonoBehaviour
 			// branches in this group.
 			car.transform.position = new Vector3(-17f, 0f, 0f);
 		}
-		if (flag == level_select.level2)
+		if (level_select.level2)
 		{
 			UnityEngine.Object.Instantiate(lvl2, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(-17f, 0f, 0f);
 		}
-		if (flag == level_select.level3)
+		if (level_select.level3)
 		{
 			UnityEngine.Object.Instantiate(lvl3, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(-17f, 0f, 0f);
 		}
-		if (flag == level_select.level4)
+		if (level_select.level4)
 		{
 			UnityEngine.Object.Instantiate(lvl4, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(-17f, 0f, 0f);
 		}
-		if (flag == level_select.level5)
+		if (level_select.level5)
 		{
 			UnityEngine.Object.Instantiate(lvl5, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(-17f, 0f, 0f);
 		}
-		if (flag == level_select.level6)
+		if (level_select.level6)
 		{
 			UnityEngine.Object.Instantiate(lvl6, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(-17f, 0f, 0f);
 		}
-		if (flag == level_select.level7)
+		if (level_select.level7)
 		{
 			UnityEngine.Object.Instantiate(lvl7, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(-17f, 0f, 0f);
 		}
-		if (flag == level_select.level8)
+		if (level_select.level8)
 		{
 			UnityEngine.Object.Instantiate(lvl8, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(-17f, 0f, 0f);
 		}
-		if (flag == level_select.level9)
+		if (level_select.level9)
 		{
 			UnityEngine.Object.Instantiate(lvl9, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(-17f, 0f, 0f);
 		}
-		if (flag == level_select.level10)
+		if (level_select.level10)
 		{
 			UnityEngine.Object.Instantiate(lvl10, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(-17f, 0f, 0f);
 		}
-		if (flag == level_select.level11)
+		if (level_select.level11)
 		{
 			UnityEngine.Object.Instantiate(lvl11, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			// Levels 11 to 20 share this start point. Its y of 7 raises the car above that group's
 			// ground.
 			car.transform.position = new Vector3(15f, 7f, -235f);
 		}
-		if (flag == level_select.level12)
+		if (level_select.level12)
 		{
 			UnityEngine.Object.Instantiate(lvl12, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(15f, 7f, -235f);
 		}
-		if (flag == level_select.level13)
+		if (level_select.level13)
 		{
 			UnityEngine.Object.Instantiate(lvl13, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(15f, 7f, -235f);
 		}
-		if (flag == level_select.level14)
+		if (level_select.level14)
 		{
 			UnityEngine.Object.Instantiate(lvl14, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(15f, 7f, -235f);
 		}
-		if (flag == level_select.level15)
+		if (level_select.level15)
 		{
 			UnityEngine.Object.Instantiate(lvl15, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(15f, 7f, -235f);
 		}
-		if (flag == level_select.level16)
+		if (level_select.level16)
 		{
 			UnityEngine.Object.Instantiate(lvl16, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(15f, 7f, -235f);
 		}
-		if (flag == level_select.level17)
+		if (level_select.level17)
 		{
 			UnityEngine.Object.Instantiate(lvl17, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(15f, 7f, -235f);
 		}
-		if (flag == level_select.level18)
+		if (level_select.level18)
 		{
 			UnityEngine.Object.Instantiate(lvl18, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(15f, 7f, -235f);
 		}
-		if (flag == level_select.level19)
+		if (level_select.level19)
 		{
 			UnityEngine.Object.Instantiate(lvl19, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(15f, 7f, -235f);
 		}
-		if (flag == level_select.level20)
+		if (level_select.level20)
 		{
 			UnityEngine.Object.Instantiate(lvl20, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(15f, 7f, -235f);
 		}
-		if (flag == level_select.level21)
+		if (level_select.level21)
 		{
 			UnityEngine.Object.Instantiate(lvl21, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			// Levels 21 to 30 share this start point.
 			car.transform.position = new Vector3(-145f, 0f, -65f);
 		}
-		if (flag == level_select.level22)
+		if (level_select.level22)
 		{
 			UnityEngine.Object.Instantiate(lvl22, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(-145f, 0f, -65f);
 		}
-		if (flag == level_select.level23)
+		if (level_select.level23)
 		{
 			UnityEngine.Object.Instantiate(lvl23, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(-145f, 0f, -65f);
 		}
-		if (flag == level_select.level24)
+		if (level_select.level24)
 		{
 			UnityEngine.Object.Instantiate(lvl24, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(-145f, 0f, -65f);
 		}
-		if (flag == level_select.level25)
+		if (level_select.level25)
 		{
 			UnityEngine.Object.Instantiate(lvl25, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(-145f, 0f, -65f);
 		}
-		if (flag == level_select.level26)
+		if (level_select.level26)
 		{
 			UnityEngine.Object.Instantiate(lvl26, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(-145f, 0f, -65f);
 		}
-		if (flag == level_select.level27)
+		if (level_select.level27)
 		{
 			UnityEngine.Object.Instantiate(lvl27, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(-145f, 0f, -65f);
 		}
-		if (flag == level_select.level28)
+		if (level_select.level28)
 		{
 			UnityEngine.Object.Instantiate(lvl28, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(-145f, 0f, -65f);
 		}
-		if (flag == level_select.level29)
+		if (level_select.level29)
 		{
 			UnityEngine.Object.Instantiate(lvl29, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(-145f, 0f, -65f);
 		}
-		if (flag == level_select.level30)
+		if (level_select.level30)
 		{
 			UnityEngine.Object.Instantiate(lvl30, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(-145f, 0f, -65f);
 		}
-		if (flag == level_select.level31)
+		if (level_select.level31)
 		{
 			UnityEngine.Object.Instantiate(lvl31, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			// Levels 31 to 40 share this start point. Its y of 8 raises the car above that group's
 			// ground, like the 11 to 20 group.
 			car.transform.position = new Vector3(-74f, 8f, -235f);
 		}
-		if (flag == level_select.level32)
+		if (level_select.level32)
 		{
 			UnityEngine.Object.Instantiate(lvl32, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(-74f, 8f, -235f);
 		}
-		if (flag == level_select.level33)
+		if (level_select.level33)
 		{
 			UnityEngine.Object.Instantiate(lvl33, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(-74f, 8f, -235f);
 		}
-		if (flag == level_select.level34)
+		if (level_select.level34)
 		{
 			UnityEngine.Object.Instantiate(lvl34, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(-74f, 8f, -235f);
 		}
-		if (flag == level_select.level35)
+		if (level_select.level35)
 		{
 			UnityEngine.Object.Instantiate(lvl35, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(-74f, 8f, -235f);
 		}
-		if (flag == level_select.level36)
+		if (level_select.level36)
 		{
 			UnityEngine.Object.Instantiate(lvl36, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(-74f, 8f, -235f);
 		}
-		if (flag == level_select.level37)
+		if (level_select.level37)
 		{
 			UnityEngine.Object.Instantiate(lvl37, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(-74f, 8f, -235f);
 		}
-		if (flag == level_select.level38)
+		if (level_select.level38)
 		{
 			UnityEngine.Object.Instantiate(lvl38, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(-74f, 8f, -235f);
 		}
-		if (flag == level_select.level39)
+		if (level_select.level39)
 		{
 			UnityEngine.Object.Instantiate(lvl39, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(-74f, 8f, -235f);
 		}
 		// The last check wins for the car position. For example, if level 5 and level 40 are both
 		// true, two prefabs are spawned and the car stays at the 31 to 40 start point.
-		if (flag == level_select.level40)
+		if (level_select.level40)
 		{
 			UnityEngine.Object.Instantiate(lvl40, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			car.transform.position = new Vector3(-74f, 8f, -235f);

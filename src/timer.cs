@@ -16,16 +16,13 @@ public class timer : MonoBehaviour{
 	}
 	
 	public virtual void Start () {
-		// Each flag is compared with true; if several level flags are set, the last matching
-		// branch wins.
-		var d= true;
-		
 		oran=(Screen.width/27);
 		guiText.fontSize = (int)(oran*1.5f);
 		
 		// Every branch sets zamanDevam, so if no level flag is set, the countdown stays stopped
 		// and ad keeps its inspector value.
-		if (level_select.level1==d) {
+		// If several level flags are set, the last matching branch wins.
+		if (level_select.level1) {
 			
 			// ad is the remaining time in seconds for this level.
 			ad=50;
@@ -33,237 +30,237 @@ public class timer : MonoBehaviour{
 			
 		}
 		
-		if (level_select.level2==d) {
+		if (level_select.level2) {
 			
 			ad=50;
 			zamanDevam=true;
 			
 		}
 		
-		if (level_select.level3==d) {
+		if (level_select.level3) {
 			
 			ad=50;
 			zamanDevam=true;
 			
 		}
 		
-		if (level_select.level4==d) {
+		if (level_select.level4) {
 			
 			ad=50;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level5==d) {
+		if (level_select.level5) {
 			
 			ad=45;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level6==d) {
+		if (level_select.level6) {
 			
 			ad=60;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level7==d) {
+		if (level_select.level7) {
 			
 			ad=50;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level8==d) {
+		if (level_select.level8) {
 			
 			ad=80;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level9==d) {
+		if (level_select.level9) {
 			
 			ad=70;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level10==d) {
+		if (level_select.level10) {
 			
 			ad=80;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level11==d) {
+		if (level_select.level11) {
 			
 			ad=70;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level12==d) {
+		if (level_select.level12) {
 			
 			ad=100;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level13==d) {
+		if (level_select.level13) {
 			
 			ad=90;
 			zamanDevam=true;
 		}	
 		
-		if (level_select.level14==d) {
+		if (level_select.level14) {
 			
 			ad=100;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level15==d) {
+		if (level_select.level15) {
 			
 			ad=90;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level16==d) {
+		if (level_select.level16) {
 			
 			ad=100;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level17==d) {
+		if (level_select.level17) {
 			
 			ad=120;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level18==d) {
+		if (level_select.level18) {
 			
 			ad=140;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level19==d) {
+		if (level_select.level19) {
 			
 			ad=100;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level20==d) {
+		if (level_select.level20) {
 			
 			ad=100;
 			zamanDevam=true;
 		}
 		
 		
-		if (level_select.level21==d) {
+		if (level_select.level21) {
 			
 			ad=80;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level22==d) {
+		if (level_select.level22) {
 			
 			ad=100;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level23==d) {
+		if (level_select.level23) {
 			
 			ad=120;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level24==d) {
+		if (level_select.level24) {
 			
 			ad=150;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level25==d) {
+		if (level_select.level25) {
 			
 			ad=150;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level26==d) {
+		if (level_select.level26) {
 			
 			ad=150;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level27==d) {
+		if (level_select.level27) {
 			
 			ad=130;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level28==d) {
+		if (level_select.level28) {
 			
 			ad=130;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level29==d) {
+		if (level_select.level29) {
 			
 			ad=140;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level30==d) {
+		if (level_select.level30) {
 			
 			ad=170;
 			zamanDevam=true;
 		}
-		if (level_select.level31==d) {
+		if (level_select.level31) {
 			
 			ad=80;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level32==d) {
+		if (level_select.level32) {
 			
 			ad=90;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level33==d) {
+		if (level_select.level33) {
 			
 			ad=110;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level34==d) {
+		if (level_select.level34) {
 			
 			ad=120;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level35==d) {
+		if (level_select.level35) {
 			
 			ad=150;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level36==d) {
+		if (level_select.level36) {
 			
 			ad=140;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level37==d) {
+		if (level_select.level37) {
 			
 			ad=150;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level38==d) {
+		if (level_select.level38) {
 			
 			ad=190;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level39==d) {
+		if (level_select.level39) {
 			
 			ad=210;
 			zamanDevam=true;
 		}
 		
-		if (level_select.level40==d) {
+		if (level_select.level40) {
 			
 			ad=210;
 			zamanDevam=true;
