@@ -48,22 +48,22 @@ public class gameOver : MonoBehaviour
             CarMain.fren = 0;
             // The box starts about a quarter of the way in from the left, is half the screen wide
             // and half the screen tall.
-            GUI.Box(new Rect(Screen.width - Screen.width / 1.333f, Screen.height - Screen.height / 1.23f, (float)(Screen.width / 2), (float)(Screen.height / 2)), string.Empty);
-            GUI.TextField(new Rect((float)(Screen.width - (Screen.width - Screen.width / 4 - Screen.width / 13)), (float)(Screen.height - (Screen.height - Screen.width / 8 - Screen.width / 64)), (float)(Screen.width / 4), Screen.width / 12.8f), "Game Over", yazi);
+            GUI.Box(new Rect(Screen.width - Screen.width / 1.333f, Screen.height - Screen.height / 1.23f, Screen.width / 2, Screen.height / 2), string.Empty);
+            GUI.TextField(new Rect(Screen.width - (Screen.width - Screen.width / 4 - Screen.width / 13), Screen.height - (Screen.height - Screen.width / 8 - Screen.width / 64), Screen.width / 4, Screen.width / 12.8f), "Game Over", yazi);
             // The buttons share one row and step across in multiples of width/20, one slot apart;
             // at 1280 wide each button is about 106 by 116 pixels.
-            if (GUI.Button(new Rect(Screen.width - Screen.width / 1.333f + Screen.width / 20 + Screen.width / 128, (float)(Screen.height - (Screen.height - Screen.width / 8 - Screen.width / 32) + Screen.height / 6), (float)(Screen.width / 12), (float)(Screen.width / 11)), string.Empty, main))
+            if (GUI.Button(new Rect(Screen.width - Screen.width / 1.333f + Screen.width / 20 + Screen.width / 128, Screen.height - (Screen.height - Screen.width / 8 - Screen.width / 32) + Screen.height / 6, Screen.width / 12, Screen.width / 11), string.Empty, main))
                 Application.LoadLevel("main_menu");
-            if (GUI.Button(new Rect(Screen.width - Screen.width / 1.333f + Screen.width / 20 * 3 + Screen.width / 128, (float)(Screen.height - (Screen.height - Screen.width / 8 - Screen.width / 32) + Screen.height / 6), (float)(Screen.width / 12), (float)(Screen.width / 11)), string.Empty, level))
+            if (GUI.Button(new Rect(Screen.width - Screen.width / 1.333f + Screen.width / 20 * 3 + Screen.width / 128, Screen.height - (Screen.height - Screen.width / 8 - Screen.width / 32) + Screen.height / 6, Screen.width / 12, Screen.width / 11), string.Empty, level))
                 Application.LoadLevel("level_select");
-            if (GUI.Button(new Rect(Screen.width - Screen.width / 1.333f + Screen.width / 20 * 5 + Screen.width / 128, (float)(Screen.height - (Screen.height - Screen.width / 8 - Screen.width / 32) + Screen.height / 6), (float)(Screen.width / 12), (float)(Screen.width / 11)), string.Empty, restart))
+            if (GUI.Button(new Rect(Screen.width - Screen.width / 1.333f + Screen.width / 20 * 5 + Screen.width / 128, Screen.height - (Screen.height - Screen.width / 8 - Screen.width / 32) + Screen.height / 6, Screen.width / 12, Screen.width / 11), string.Empty, restart))
             {
                 CarExternalInput.wheelAngle = 0;
                 // Reloading the current scene runs every Start again, which resets the static
                 // flags for the new round.
                 Application.LoadLevel(Application.loadedLevel);
             }
-            GUI.Button(new Rect(Screen.width - Screen.width / 1.333f + Screen.width / 20 * 7 + Screen.width / 128, (float)(Screen.height - (Screen.height - Screen.width / 8 - Screen.width / 32) + Screen.height / 6), (float)(Screen.width / 12), (float)(Screen.width / 11)), string.Empty, nextLevel);
+            GUI.Button(new Rect(Screen.width - Screen.width / 1.333f + Screen.width / 20 * 7 + Screen.width / 128, Screen.height - (Screen.height - Screen.width / 8 - Screen.width / 32) + Screen.height / 6, Screen.width / 12, Screen.width / 11), string.Empty, nextLevel);
             if (rastgeleSayi == 1)
                 startapp.SetActive(true);
         }
