@@ -4,7 +4,7 @@ using UnityEngine;
 public class facebook : MonoBehaviour
 {
     public RaycastHit hit;
-    private string moreGames = "https://www.facebook.com/ExampleStudioPage";
+    private string url = "https://www.facebook.com/ExampleStudioPage";
 
     public virtual void Start()
     {
@@ -15,7 +15,7 @@ public class facebook : MonoBehaviour
         // The click counts only if the ray through the cursor hits this object's own collider; the
         // search distance has no limit.
         if (Input.GetMouseButtonDown(0) && collider.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit, float.PositiveInfinity))
-            Application.OpenURL(moreGames);
+            Application.OpenURL(url);
     }
 
     public virtual void Main()
